@@ -31,7 +31,7 @@ public class ProductStateTests
         product.ReorderLevel = null;
     }
 
-    private static void AssertSame(Product expected, Product actual)
+    private static void AssertFieldsEqual(Product expected, Product actual)
     {
         Assert.Same(expected.Category, actual.Category);
         Assert.Same(expected.Supplier, actual.Supplier);
@@ -58,7 +58,7 @@ public class ProductStateTests
         Edit(product);
         state.Restore();
 
-        AssertSame(before, product);
+        AssertFieldsEqual(before, product);
     }
 
     [Fact]
@@ -77,7 +77,7 @@ public class ProductStateTests
         Edit(edited);
         edited.Category = product.Category;
         edited.Supplier = product.Supplier;
-        AssertSame(edited, product);
+        AssertFieldsEqual(edited, product);
     }
 
     [Fact]
