@@ -42,6 +42,11 @@ public class NorthwindDataSourceTests : IDisposable
         return Seed.Elements(type).Where(where ?? (e => true)).Select(e => (string)e.Attribute(attribute)).ToArray();
     }
 
+    private static string[] SeedProducts(int categoryID, string attribute)
+    {
+        return SeedValues("Product", attribute, p => (string)p.Attribute("CategoryID") == categoryID.ToString());
+    }
+
     private static void WaitFor(Func<bool> effect)
     {
         Stopwatch clock = Stopwatch.StartNew();
@@ -69,7 +74,7 @@ public class NorthwindDataSourceTests : IDisposable
     private Category Expand(NorthwindDataSource dataSource, int categoryID, int deleted = 0)
     {
         Category category = dataSource.Categories.Single(c => c.CategoryID == categoryID);
-        int count = SeedValues("Product", "ProductID", p => (string)p.Attribute("CategoryID") == categoryID.ToString()).Length - deleted;
+        int count = SeedProducts(categoryID, "ProductID").Length - deleted;
         dataSource.BeginLoadingProducts(category);
         Serve(() => category.Products.Count == count);
         return category;
@@ -95,11 +100,9 @@ public class NorthwindDataSourceTests : IDisposable
 
         Category category = Expand(dataSource, 2);
 
-        Assert.Equal(SeedValues("Product", "ProductName", p => (string)p.Attribute("CategoryID") == "2"),
-            category.Products.Select(p => p.ProductName));
+        Assert.Equal(SeedProducts(2, "ProductName"), category.Products.Select(p => p.ProductName));
         Assert.All(category.Products, p => Assert.Same(category, p.Category));
-        Assert.Equal(SeedValues("Product", "SupplierID", p => (string)p.Attribute("CategoryID") == "2"),
-            category.Products.Select(p => p.Supplier.SupplierID.ToString()));
+        Assert.Equal(SeedProducts(2, "SupplierID"), category.Products.Select(p => p.Supplier.SupplierID.ToString()));
         Assert.All(category.Products, p => Assert.Contains(p.Supplier, dataSource.Suppliers));
         Assert.Null(category.Products.Single(p => p.ProductID == 5).UnitsOnOrder);
     }
