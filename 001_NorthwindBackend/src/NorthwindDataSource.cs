@@ -67,12 +67,15 @@ namespace NorthwindBackend
         public void DeleteSelectedProduct()
         {
             // DeleteObject only marks the entity. The tree entry is removed only in the callback,
-            // after the save returns. This needs Category, which BeginLoadingProducts fills by
-            // expanding it.
-            Service.DeleteObject(SelectedProduct);
+            // after the service has deleted it; EndSaveChanges throws when it refuses. The product
+            // is kept here, as the selection may change before the save returns. Removal needs
+            // Category, which BeginLoadingProducts fills by expanding it.
+            NorthwindServiceReference.Product product = SelectedProduct;
+            Service.DeleteObject(product);
             Service.BeginSaveChanges(result => {
-                SelectedProduct.Category.Products.Remove(SelectedProduct);
-                SelectedProduct = null;
+                Service.EndSaveChanges(result);
+                product.Category.Products.Remove(product);
+                if (SelectedProduct == product) SelectedProduct = null;
             }, null);
         }
 
@@ -86,7 +89,8 @@ namespace NorthwindBackend
                 // UpdateObject covers only primitive properties. SetLink records the Supplier
                 // association so a changed supplier is also sent.
                 Service.SetLink(SelectedProduct, "Supplier", SelectedProduct.Supplier);
-                Service.BeginSaveChanges(null, null);
+                // EndSaveChanges throws when the service refuses the update.
+                Service.BeginSaveChanges(result => Service.EndSaveChanges(result), null);
             }
         }
 

@@ -144,4 +144,28 @@ public class NorthwindDataSourceTests : IDisposable
         Assert.Equal(new[] { 3, 4, 6 }, category.Products.Select(p => p.ProductID));
         Assert.Equal(new[] { 3, 4, 6 }, Expand(Start(), 2, deleted: 1).Products.Select(p => p.ProductID));
     }
+
+    [Fact]
+    public void DeleteLeavesAnotherSelectionAndARefusedProductInPlace()
+    {
+        NorthwindDataSource first = Start();
+        NorthwindDataSource second = Start();
+        Category category = Expand(first, 2);
+        Category stale = Expand(second, 2);
+
+        first.SelectedProduct = category.Products.Single(p => p.ProductID == 5);
+        first.DeleteSelectedProduct();
+        Product other = first.SelectedProduct = category.Products.Single(p => p.ProductID == 6);
+        Serve(() => category.Products.Count == 3);
+        Assert.Equal(new[] { 3, 4, 6 }, category.Products.Select(p => p.ProductID));
+        Assert.Same(other, first.SelectedProduct);
+
+        // The service no longer has product 5: it refuses, and nothing changes.
+        Product gone = second.SelectedProduct = stale.Products.Single(p => p.ProductID == 5);
+        second.DeleteSelectedProduct();
+        Serve(() => true);
+        Thread.Sleep(500);
+        Assert.Equal(new[] { 3, 4, 5, 6 }, stale.Products.Select(p => p.ProductID));
+        Assert.Same(gone, second.SelectedProduct);
+    }
 }
