@@ -67,8 +67,7 @@ namespace NorthwindBackend
             {
                 // Restore state of saved product
                 original.Category = saved.Category;
-                // Each assignment raises PropertyChanged, except Category's, so the edit and view
-                // panels refresh.
+                // Each assignment raises PropertyChanged, so the edit and view panels refresh.
                 original.Discontinued = saved.Discontinued;
                 original.ProductID = saved.ProductID;
                 original.ProductName = saved.ProductName;

@@ -220,14 +220,17 @@ namespace NorthwindBackend.NorthwindServiceReference
             {
                 return this._Category;
             }
-            // Unlike every other setter here, Category raises no PropertyChanged, so reassigning
-            // it never refreshes bindings.
             set
             {
                 this._Category = value;
+                this.OnCategoryChanged();
             }
         }
         private Category _Category;
+        private void OnCategoryChanged()
+        {
+            this.OnPropertyChanged("Category");
+        }
         
         /// <summary>
         /// There are no comments for Supplier in the schema.
